@@ -47,8 +47,8 @@ namespace Axis.Themes.ThemeImage {
             foreach (var file in imageFileNames)
             {
                 var uri = BuildUri(file);
-                // ConvertToImageSource rethrows decode failures, so a single missing file aborts
-                // the build and CacheBuilt is not raised.
+                // ConvertToImageSource returns null for a file that is missing or can't be decoded,
+                // so that file is skipped and the others still load.
                 var imageSource = ConvertToImageSource(uri);
                 if (imageSource != null)
                     imageCache.Add(uri, imageSource);
@@ -122,17 +122,22 @@ namespace Axis.Themes.ThemeImage {
             catch (IOException)
             {
                 Log.Warn("Error while decoding icon: {0}", uri);
-                throw;
+                return null;
             }
             catch (UriFormatException)
             {
                 Log.Warn("Error while decoding icon: {0}. The provided uri is not correct", uri);
-                throw;
+                return null;
             }
             catch (NotSupportedException)
             {
                 Log.Warn("Error while decoding icon: {0}", uri);
-                throw;
+                return null;
+            }
+            catch (FileFormatException)
+            {
+                Log.Warn("Error while decoding icon: {0}", uri);
+                return null;
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Windows;
@@ -23,7 +24,7 @@ namespace Axis.Themes.ThemeImage {
         private static readonly ImageSourceConverter Converter = new ImageSourceConverter();
         private readonly IThemeService themeService;
         private readonly IThemeImageCache imageCache;
-        private FrameworkElement imageInfo;
+        private DependencyObject imageInfo;
         private DependencyProperty imageSourceProperty;
 
         // Use this attached property to reference something to keep it from being GC'd
@@ -48,7 +49,7 @@ namespace Axis.Themes.ThemeImage {
         public ThemeImageExtension (
             IThemeService themeService, IThemeImageCache imageCache, string image, string assembly) : this(themeService, image) {
             // Only this constructor sets the cache; the others leave it null, so CreateImageSource
-            // fails when they are used.
+            // returns the warning image when they are used.
             this.imageCache = imageCache;
 
             // A blank assembly argument keeps DefaultAssembly instead of overwriting it.
@@ -99,12 +100,12 @@ namespace Axis.Themes.ThemeImage {
                 // Set and event, so we can update the theme
                 PropertyChangedEventManager.AddListener(themeService, this, CurrentTheme);
                 // Setup so we can update the image
-                var frameworkElement = (FrameworkElement)target.TargetObject;
+                var dependencyObject = (DependencyObject)target.TargetObject;
                 imageSourceProperty = (DependencyProperty)target.TargetProperty;
                 // Storing this instance on the target ties its lifetime to the element, so theme
                 // updates keep arriving while the element exists.
-                ConnectToPreventGarbageCollection(frameworkElement);
-                imageInfo = frameworkElement;
+                ConnectToPreventGarbageCollection(dependencyObject);
+                imageInfo = dependencyObject;
                 return CreateImageSource();
             }
 
@@ -118,7 +119,7 @@ namespace Axis.Themes.ThemeImage {
             dependencyObject.SetValue(ThemeImageExtensionProperty, themeImageExtension);
         }
 
-        private void ConnectToPreventGarbageCollection(FrameworkElement target)
+        private void ConnectToPreventGarbageCollection(DependencyObject target)
         {
             SetThemeImageExtension(target, this);
         }
@@ -135,16 +136,18 @@ namespace Axis.Themes.ThemeImage {
                                     Theme,
                                     Image);
                 var uri = new Uri(imageUri);
-                // A URI that is not cached throws KeyNotFoundException here, which this catch
-                // block does not handle.
-                imageSource = imageCache.GetCachedImage(uri);
+                imageSource = imageCache?.GetCachedImage(uri);
             }
             catch (UriFormatException)
             {
                 return CreateExceptionImageSource();
             }
+            catch (KeyNotFoundException)
+            {
+                return CreateExceptionImageSource();
+            }
 
-            // A null from the cache is replaced by the bundled warning image.
+            // A null from the cache, or no cache, is replaced by the bundled warning image.
             return imageSource ?? CreateExceptionImageSource();
         }
 
