@@ -94,13 +94,12 @@ namespace Axis.Themes.ThemeImage {
                 return CreateImageSource();
             }
 
-            if (target.TargetObject is DependencyObject)
+            if (target.TargetObject is DependencyObject dependencyObject)
             {
                 // This is the normal case
                 // Set and event, so we can update the theme
                 PropertyChangedEventManager.AddListener(themeService, this, CurrentTheme);
                 // Setup so we can update the image
-                var dependencyObject = (DependencyObject)target.TargetObject;
                 imageSourceProperty = (DependencyProperty)target.TargetProperty;
                 // Storing this instance on the target ties its lifetime to the element, so theme
                 // updates keep arriving while the element exists.
