@@ -11,7 +11,7 @@ namespace Axis.Themes.Themes.Private.Axis.Blue {
             // RepeatButtons get RepeatButtonStyle; every other container, or a null
             // RepeatButtonStyle, falls back to the base selector.
             return //if this is a repeat-button
-                   (container as RepeatButton != null ?
+                   (container is RepeatButton ?
                             //give it the required style
                             RepeatButtonStyle :
                             // default behavior for all
