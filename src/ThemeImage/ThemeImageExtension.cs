@@ -24,7 +24,7 @@ namespace Axis.Themes.ThemeImage {
         private static readonly ImageSourceConverter Converter = new ImageSourceConverter();
         private readonly IThemeService themeService;
         private readonly IThemeImageCache imageCache;
-        private DependencyObject imageInfo;
+        private DependencyObject targetObject;
         private DependencyProperty imageSourceProperty;
 
         // Use this attached property to reference something to keep it from being GC'd
@@ -75,10 +75,10 @@ namespace Axis.Themes.ThemeImage {
             Theme = themeService.CurrentTheme;
             // Theme notifications can arrive on another thread; the target element must be updated
             // on its own dispatcher.
-            if (imageInfo.CheckAccess())
+            if (targetObject.CheckAccess())
                 UpdateImage();
             else
-                imageInfo.Dispatcher.Invoke(new Action(UpdateImage));
+                targetObject.Dispatcher.Invoke(new Action(UpdateImage));
 
             return true;
         }
@@ -104,7 +104,7 @@ namespace Axis.Themes.ThemeImage {
                 // Storing this instance on the target ties its lifetime to the element, so theme
                 // updates keep arriving while the element exists.
                 ConnectToPreventGarbageCollection(dependencyObject);
-                imageInfo = dependencyObject;
+                targetObject = dependencyObject;
                 return CreateImageSource();
             }
 
@@ -158,7 +158,7 @@ namespace Axis.Themes.ThemeImage {
 
         private void UpdateImage()
         {
-            imageInfo.SetValue(imageSourceProperty, CreateImageSource());
+            targetObject.SetValue(imageSourceProperty, CreateImageSource());
         }
     }
 }
